@@ -323,7 +323,7 @@ using System.Data;
             byte HostBootCust = (byte)((ushort)HostBoot >> 8);
             byte HostBootProd = (byte)HostBoot;
 
-            DataTable table = GALLATROData.Tables["INFO"];
+            DataTable table = MHEData.Tables["INFO"];
             DataRow NewRow = table.NewRow();
             NewRow["CUST"] = Cust; NewRow["PROD"] = Prod; NewRow["MHEID"] = (UInt16)Product;
             // An empty description falls back to the file name, so LONGNAME is never blank when
@@ -337,7 +337,7 @@ using System.Data;
         }
         public void add_key(Customer CustomerCode, byte prod, byte[] new_key, byte[] new_iv = null)
         {
-            DataTable keytable = GALLATROData.Tables["KEYS"];
+            DataTable keytable = MHEData.Tables["KEYS"];
             string filter = "CUST=" + ((byte)CustomerCode) + " AND PROD=" + prod;
             // Any existing key for this customer and product is removed first, so at most one key
             // row per pair remains.
@@ -383,7 +383,7 @@ using System.Data;
         public product_info get_prod(byte cust_value,byte prod_value)
         {
             product_info result = new product_info();
-            DataTable Table = GALLATROData.Tables["INFO"];
+            DataTable Table = MHEData.Tables["INFO"];
             string filter = "CUST=" + cust_value.ToString() + " AND PROD=" + prod_value.ToString();
             DataRow[] rows = Table.Select(filter);
             // Returns null, not an empty product_info, when the pair is unknown; with several
@@ -397,7 +397,7 @@ using System.Data;
             result.HostProd = (byte)rows[0]["HOSTPROD"]; result.HostCust = (byte)rows[0]["HOSTCUST"];
             result.Start = (UInt32)rows[0]["START"];result.End = (UInt32)rows[0]["END"];
             result.baud = (UInt32)rows[0]["BAUD"];
-            DataTable Ktable = GALLATROData.Tables["KEYS"];
+            DataTable Ktable = MHEData.Tables["KEYS"];
             // The key table is filtered with the same customer and product filter as the info
             // table.
             DataRow[] krows = Ktable.Select(filter);
@@ -415,7 +415,7 @@ using System.Data;
         /// </summary>
         public bool isValidBoot(byte AppCust, byte AppProd, byte targetBootCust, byte targetBootProd)
         {
-            DataTable Table = GALLATROData.Tables["INFO"];
+            DataTable Table = MHEData.Tables["INFO"];
             string filter = "CUST=" + AppCust.ToString() + " AND PROD=" + AppProd.ToString();
             DataRow[] rows = Table.Select(filter);
             // An application missing from the table can never have a valid bootloader.
@@ -454,7 +454,7 @@ using System.Data;
             {
                 // Only the INFO table is written; keys are not part of the export. Write errors
                 // are swallowed, so the caller cannot tell whether the file was produced.
-                GALLATROData.Tables["INFO"].WriteXml(FileName);
+                MHEData.Tables["INFO"].WriteXml(FileName);
             }
             catch (Exception)
             {
@@ -633,7 +633,7 @@ using System.Data;
         }
         public ProgramInterfaceFlags get_programmingInterfaces(byte AppCust, byte AppProd)
         {
-            DataTable Table = GALLATROData.Tables["INFO"];
+            DataTable Table = MHEData.Tables["INFO"];
             string filter = "CUST=" + AppCust.ToString() + " AND PROD=" + AppProd.ToString();
             DataRow[] rows = Table.Select(filter);
             ProgramInterfaceFlags return_flags = ProgramInterfaceFlags.None;

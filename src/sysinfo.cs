@@ -109,7 +109,7 @@ public partial class sysinfo
     public const byte prd_FTI_EE_Uploader = 0;
     public const byte prd_FTI_EE_Uploader_BL = 1;
 
-	public DataSet GALLATROData;
+	public DataSet MHEData;
 
 	/// <summary>
 	/// Only the STM32H723ZE and STM32H743BI program flash 256 bits at a time; every other value,

@@ -147,6 +147,21 @@ namespace SerialPortTools
             return Run("Write message", () => WriteData(PacketType.pktMessageHdr, U32((uint)Data.Length), PacketType.pktMessageData, Data));
         }
 
+        /// <summary>
+        /// The device's settings block, or null when the read fails.
+        /// </summary>
+        public Task<byte[]> ReadSettings()
+        {
+            byte[] Block = null;
+            return Run("Read settings", () => Block = Request(PacketType.pktSettingsReq, new byte[0], PacketType.pktSettings)).ContinueWith(t => Block);
+        }
+
+        internal Task<bool> WriteSettings(ISettings settings)
+        {
+            byte[] Block = settings.ToArray();
+            return Run("Write settings", () => Request(PacketType.pktSettings, Block, PacketType.Ack));
+        }
+
         private Task<bool> Run(String name, Action operation, Action failed = null)
         {
             return Task.Run(() =>

@@ -41,7 +41,7 @@ namespace CANIO_Setup.GUI.About
             get
             {
                 var str = "";
-                for (var i= AssemblyVersionHistory.VersionHistory.Length-1, x=0; i>=0 && x<3; i--, x++)
+                for (int i= AssemblyVersionHistory.VersionHistory.Length-1, x=0; i>=0 && x<3; i--, x++)
                 {
                     var h = AssemblyVersionHistory.VersionHistory[i];
                     str += h.GetVersionString() + "\t";
@@ -64,7 +64,7 @@ namespace CANIO_Setup.GUI.About
 
         public AboutViewModel()
         {
-            OKCMD = new GUI.Tools.ExecuteCommand(OKCMDHandler, (obj) => true);
+            OKCMD = new Scroll_Msg_Editor.Tools.ExecuteCommand(OKCMDHandler, (obj) => true);
         }
         private void OKCMDHandler(object obj)
         {

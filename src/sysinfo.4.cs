@@ -476,7 +476,7 @@ public partial class sysinfo
         BRANELOR_NX_64_PCB511_S2_A1_PRIBOOT = 0x0de7,
         BRANELOR_NX_64_PCB511_S2_A0_PRIBOOT = 0x0de8,
         /// <summary>
-        /// The 0x11XX block runs from 0x1100 to 0x1154. The values 0x1115 to 0x1118 and 0x114f have
+        /// The 0x11XX block runs from 0x1100 to 0x1156. The values 0x1115 to 0x1118 and 0x114f have
         /// no member.
         /// </summary>
         BRANELOR_G2_PRIBOOT = 0x1100,
@@ -559,6 +559,8 @@ public partial class sysinfo
         BRANELOR_PTS24_3_PRIBOOT = 0x1152,
         BRANELOR_PTS24_0_PRIBOOT = 0x1153,
         BRANELOR_G2_MATRIX_APP = 0x1154,
+        BRANELOR_G234_APP = 0x1155,
+        BRANELOR_MATRIX_G4_APP = 0x1156,
 
         /// <summary>
         /// The 0x0eXX block holds only these two codes. It is written after the 0x11XX block even

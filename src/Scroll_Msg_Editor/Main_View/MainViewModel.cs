@@ -18,6 +18,7 @@ using System.IO;
 using mru;
 using Scroll_Msg_Editor.About;
 using File = System.IO.File;
+using static sysinfo;
 
 namespace Scroll_Msg_Editor.Main_View
 {
@@ -341,6 +342,7 @@ namespace Scroll_Msg_Editor.Main_View
 
             RecentFilesManager = new MRU(RecentFilesFile, 5);
             RecentFilesManager.PathsListChanged += PathsChangedEventHandler;
+            RecentFiles.AddRange(RecentFilesManager.Paths);
         }
 
         private void PathsChangedEventHandler(object sender, PathListChangedEventArgs e)
@@ -446,32 +448,32 @@ namespace Scroll_Msg_Editor.Main_View
             {
                 // The product code picks the transfer: whole message file, ReadFile2 with a
                 // per-product value, or no read at all.
-                if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G2_APP) ||
-                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G4_APP) ||
-                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G234_APP))
+                if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G2_APP) ||
+                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G4_APP) ||
+                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G234_APP))
                 {
                     Lines.Clear();
                     Status = "";
                     SelectedPort.ReadMessageFile();
                 }
-                else if(SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G2_MATRIX_APP)
+                else if(SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G2_MATRIX_APP)
                 {
                     Lines.Clear();
                     Status = "";
                     // 0x4000 is 16384, the same value WriteFile2 receives for this product.
                     SelectedPort.ReadFile2(0x4000);
                 }
-                else if(SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MEGA_MATRIX_APP)
+                else if(SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MEGA_MATRIX_APP)
                 {
                     Lines.Clear();
                     Status = "";
                     // 0x104000 is 1064960, the same value WriteFile2 receives for this product.
                     SelectedPort.ReadFile2(0x104000);
                 }
-                else if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MATRIX_APP) ||
-                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MATRIX_FIX_APP) ||
-                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MATRIX_G4_APP) ||
-                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MEGA_MATRIX_FIX_APP))
+                else if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_APP) ||
+                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_FIX_APP) ||
+                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_G4_APP) ||
+                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MEGA_MATRIX_FIX_APP))
                 {
                     MessageBox.Show("Messages cannot be read from the MCS-Matrix");
                 }
@@ -486,21 +488,21 @@ namespace Scroll_Msg_Editor.Main_View
             if (IsDeviceSelected)
             {
                 // Products not listed here get no erase and no feedback.
-                if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G2_APP) ||
-                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G4_APP) ||
-                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G234_APP)) 
+                if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G2_APP) ||
+                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G4_APP) ||
+                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G234_APP)) 
                 { 
                     Lines.Clear();
                     Status = "";
                     SelectedPort.EraseMessageFile();
                 }
-                else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G2_MATRIX_APP)
+                else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G2_MATRIX_APP)
                 {
                     Lines.Clear();
                     Status = "";
                     SelectedPort.EraseFile2(0x4000);
                 }
-                else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MEGA_MATRIX_APP)
+                else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MEGA_MATRIX_APP)
                 {
                     Lines.Clear();
                     Status = "";
@@ -512,15 +514,15 @@ namespace Scroll_Msg_Editor.Main_View
         {
             if (IsDeviceSelected)
             {
-                if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G2_APP) ||
-                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G4_APP)||
-                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G234_APP))
+                if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G2_APP) ||
+                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G4_APP)||
+                    (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G234_APP))
                 {
                     Lines.Clear();
                     Status = "";
                     SelectedPort.WriteMessageFile(MessageFile);
                 }
-                else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_G2_MATRIX_APP)
+                else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_G2_MATRIX_APP)
 
                 {
                     Lines.Clear();
@@ -528,7 +530,7 @@ namespace Scroll_Msg_Editor.Main_View
                     // 16384 is 0x4000, the value that reading and erasing use for this product.
                     SelectedPort.WriteFile2(MessageFile, 16384);
                 }
-                else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MEGA_MATRIX_APP)
+                else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MEGA_MATRIX_APP)
 
                 {
                     Lines.Clear();
@@ -537,10 +539,10 @@ namespace Scroll_Msg_Editor.Main_View
                     // product.
                     SelectedPort.WriteFile2(MessageFile, 1064960);
                 }
-                else if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MATRIX_APP) ||
-                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MATRIX_FIX_APP) ||
-                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MATRIX_G4_APP) ||
-                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.MCS_MEGA_MATRIX_FIX_APP))
+                else if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_APP) ||
+                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_FIX_APP) ||
+                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_G4_APP) ||
+                        (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MEGA_MATRIX_FIX_APP))
                 {
                     // These units take one message at a time, so only the selected message is
                     // sent.
@@ -760,25 +762,25 @@ namespace Scroll_Msg_Editor.Main_View
         {
             switch (device)
             {
-                case ProductCode2.MCS_G2_APP:
-                case ProductCode2.MCS_G4_APP:
-                case ProductCode2.MCS_G2_MATRIX_APP:
+                case ProductCode2.BRANELOR_G2_APP:
+                case ProductCode2.BRANELOR_G4_APP:
+                case ProductCode2.BRANELOR_G2_MATRIX_APP:
                     IsReadEnabled = true;
                     IsEraseEnabled = true;
                     IsWriteEnabled = true;
                     IsSettingsEnabled = true;
                     break;
-                case ProductCode2.MCS_MATRIX_APP:
-                case ProductCode2.MCS_MATRIX_FIX_APP:
-                case ProductCode2.MCS_MEGA_MATRIX_APP:
-                case ProductCode2.MCS_MEGA_MATRIX_FIX_APP:
+                case ProductCode2.BRANELOR_MATRIX_APP:
+                case ProductCode2.BRANELOR_MATRIX_FIX_APP:
+                case ProductCode2.BRANELOR_MEGA_MATRIX_APP:
+                case ProductCode2.BRANELOR_MEGA_MATRIX_FIX_APP:
                     IsReadEnabled = false;
                     IsEraseEnabled = false;
                     IsWriteEnabled = true;
                     IsSettingsEnabled = true;
                     break;
-                case ProductCode2.MCS_TSC_APP:
-                case ProductCode2.MCS_GDU_APP:
+                case ProductCode2.BRANELOR_TSC_APP:
+                case ProductCode2.BRANELOR_GDU_APP:
                     IsReadEnabled = true;
                     IsEraseEnabled = true;
                     IsWriteEnabled = true;

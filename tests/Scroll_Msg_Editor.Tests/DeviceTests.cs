@@ -113,14 +113,19 @@ public class DeviceTests
     }
 
     [Fact]
-    public void PortInfosAreEqualByNameAndTheStandInsLinkIsListed()
+    public async Task PortInfosAreEqualByNameAndTheStandInsLinkIsListedAndReported()
     {
         Assert.True(new PortInfo("/dev/ttyUSB0") == new PortInfo("/dev/ttyUSB0"));
         Assert.True(new PortInfo("/dev/ttyUSB0") != new PortInfo("/dev/ttyUSB1"));
         Assert.False(new PortInfo("/dev/ttyUSB0") == null);
+        GALLATROSerialPort port = new GALLATROSerialPort();
+        TaskCompletionSource<List<PortInfo>> changed = new TaskCompletionSource<List<PortInfo>>();
+        port.PortsChanged += (s, e) => changed.TrySetResult(e.AllPorts);
         using (new DeviceStandIn((ushort)ProductCode2.BRANELOR_G2_APP, "/dev/ttyUSB9"))
         {
             Assert.Contains(new PortInfo("/dev/ttyUSB9"), ImprovedSerialPort.GetPortInfos());
+            Assert.Same(changed.Task, await Task.WhenAny(changed.Task, Task.Delay(5000)));
+            Assert.Contains(new PortInfo("/dev/ttyUSB9"), await changed.Task);
         }
     }
 }

@@ -72,6 +72,12 @@ namespace Scroll_Msg_Editor.About
                 AsyncCompletedEventHandler l = (object sender,
                                                 AsyncCompletedEventArgs asyncCompletedEventArgs) =>
                 {
+                    // A failed, cancelled or interrupted download leaves no whole installer to start.
+                    if (asyncCompletedEventArgs.Error != null || asyncCompletedEventArgs.Cancelled)
+                    {
+                        System.Windows.MessageBox.Show("Download Error: " + asyncCompletedEventArgs.Error?.Message);
+                        return;
+                    }
                     Process Proc = new System.Diagnostics.Process();
                     Proc.StartInfo.FileName = file;
                     Proc.Start();
@@ -90,7 +96,8 @@ namespace Scroll_Msg_Editor.About
             });
         }
 
-        private bool CheckForUpdateAvailable()
+        // null: the check failed, and the user has been told why.
+        private bool? CheckForUpdateAvailable()
         {
             Version local_ver = null;
             var d = new DirectoryInfo(Path.Combine(
@@ -105,18 +112,20 @@ namespace Scroll_Msg_Editor.About
             Version remote_ver = null;
             try
             {
-                HttpClient httpclient = new HttpClient();
-                var strver = httpclient.GetStringAsync(new Uri(update_chkurl)).GetAwaiter().GetResult();
-                if (!Version.TryParse(strver, out remote_ver))
+                using (HttpClient httpclient = new HttpClient())
                 {
-                    System.Windows.MessageBox.Show("Unable to parse update version");
-                    return false;
+                    var strver = httpclient.GetStringAsync(new Uri(update_chkurl)).GetAwaiter().GetResult();
+                    if (!Version.TryParse(strver, out remote_ver))
+                    {
+                        System.Windows.MessageBox.Show("Unable to parse update version");
+                        return null;
+                    }
                 }
             }
             catch (Exception)
             {
                 System.Windows.MessageBox.Show("Unable to connect to the update server");
-                return false;
+                return null;
             }
 
             if (local_ver == remote_ver) return false;
@@ -125,7 +134,7 @@ namespace Scroll_Msg_Editor.About
 
         public void check_update_now()
         {
-            var downloaded = false;
+            bool? downloaded = false;
             try
             {
                 downloaded = CheckForUpdateAvailable();
@@ -133,11 +142,12 @@ namespace Scroll_Msg_Editor.About
             catch (Exception ex)
             {
                 System.Windows.MessageBox.Show("Error Checking Update: " + ex.Message);
+                return;
             }
 
-            if (downloaded)
+            if (downloaded == true)
                 manual_update_download();
-            else
+            else if (downloaded == false)
                 System.Windows.MessageBox.Show("No new updates are available.");
         }
 
@@ -145,7 +155,7 @@ namespace Scroll_Msg_Editor.About
         {
             if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
             {
-                var downloaded = false;
+                bool? downloaded = false;
                 try
                 {
                     downloaded = CheckForUpdateAvailable();
@@ -155,7 +165,7 @@ namespace Scroll_Msg_Editor.About
                     System.Windows.MessageBox.Show("Error Checking Update: " + ex.Message);
                 }
 
-                if (downloaded)
+                if (downloaded == true)
                     manual_update_download();
             }
         }

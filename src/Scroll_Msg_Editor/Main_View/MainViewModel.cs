@@ -433,7 +433,8 @@ namespace Scroll_Msg_Editor.Main_View
                 if (ret == MessageBoxResult.Yes)
                 {
                     Save();
-                    DoRead = true;
+                    // A cancelled Save As leaves the edits unsaved, and then nothing is read.
+                    DoRead = !MessageFile.UnSaved;
                 }
                 else if (ret == MessageBoxResult.No)
                 {
@@ -590,7 +591,10 @@ namespace Scroll_Msg_Editor.Main_View
                 if (ret == MessageBoxResult.Yes)
                 {
                     Save();
-                    MessageFile = new MessageFile();
+                    if (!MessageFile.UnSaved)
+                    {
+                        MessageFile = new MessageFile();
+                    }
                 }
                 else if (ret == MessageBoxResult.No)
                 {
@@ -611,7 +615,7 @@ namespace Scroll_Msg_Editor.Main_View
                 if (ret == MessageBoxResult.Yes)
                 {
                     Save();
-                    DoOpen = true;
+                    DoOpen = !MessageFile.UnSaved;
                 }
                 else if (ret == MessageBoxResult.No)
                 {
@@ -764,7 +768,9 @@ namespace Scroll_Msg_Editor.Main_View
             {
                 case ProductCode2.BRANELOR_G2_APP:
                 case ProductCode2.BRANELOR_G4_APP:
+                case ProductCode2.BRANELOR_G234_APP:
                 case ProductCode2.BRANELOR_G2_MATRIX_APP:
+                case ProductCode2.BRANELOR_MEGA_MATRIX_APP:
                     IsReadEnabled = true;
                     IsEraseEnabled = true;
                     IsWriteEnabled = true;
@@ -772,7 +778,7 @@ namespace Scroll_Msg_Editor.Main_View
                     break;
                 case ProductCode2.BRANELOR_MATRIX_APP:
                 case ProductCode2.BRANELOR_MATRIX_FIX_APP:
-                case ProductCode2.BRANELOR_MEGA_MATRIX_APP:
+                case ProductCode2.BRANELOR_MATRIX_G4_APP:
                 case ProductCode2.BRANELOR_MEGA_MATRIX_FIX_APP:
                     IsReadEnabled = false;
                     IsEraseEnabled = false;
@@ -829,8 +835,8 @@ namespace Scroll_Msg_Editor.Main_View
         }
 
         /// <summary>
-        /// Returns true when closing may go on. Returns false only when the user picks Cancel in
-        /// the unsaved-changes prompt.
+        /// Returns true when closing may go on. Returns false when the user picks Cancel in the
+        /// unsaved-changes prompt, or picks Yes and then cancels the Save As dialog.
         /// </summary>
         public Boolean OnClosingHandler()
         {
@@ -840,7 +846,7 @@ namespace Scroll_Msg_Editor.Main_View
                 if (ret == MessageBoxResult.Yes)
                 {
                     Save();
-                    return (true);
+                    return (!MessageFile.UnSaved);
                 }
                 else if (ret == MessageBoxResult.No)
                 {

@@ -694,8 +694,8 @@ public partial class sysinfo
         AddProduct("", "IMS-RTLS-PPS2_RP", ProductCode2.IMS_RTLS_PPS2_RP, mcu_type.STM32F103VE, 0x8000, 0x3dfff, ProductCode2.IMS_RTLS_PPS2_BOOT, 115200, ProgramInterfaceFlags.None);
         AddProduct("", "IMS-RTLS-PPS2_R", ProductCode2.IMS_RTLS_PPS2_R, mcu_type.STM32F103VE, 0x8000, 0x3dfff, ProductCode2.IMS_RTLS_PPS2_BOOT, 115200, ProgramInterfaceFlags.None);
 
-        AddProduct("", "IMS-PPS2_BOOT", ProductCode2.BRANELOR_SSA_UK_3TONE_COVERT, mcu_type.STM32F103VE, 0, 0x7fff, ProductCode2.NONE, 115200, ProgramInterfaceFlags.None);
-        AddProduct("", "IMS-PPS2_P", ProductCode2.IMS_PPS2_P, mcu_type.STM32F103VE, 0x8000, 0x3dfff, ProductCode2.BRANELOR_SSA_UK_3TONE_COVERT, 115200, ProgramInterfaceFlags.None);
+        AddProduct("", "IMS-PPS2_BOOT", ProductCode2.IMS_PPS2_BOOT, mcu_type.STM32F103VE, 0, 0x7fff, ProductCode2.NONE, 115200, ProgramInterfaceFlags.None);
+        AddProduct("", "IMS-PPS2_P", ProductCode2.IMS_PPS2_P, mcu_type.STM32F103VE, 0x8000, 0x3dfff, ProductCode2.IMS_PPS2_BOOT, 115200, ProgramInterfaceFlags.None);
 
         AddProduct("", "IMS-RTLS_BOOT", ProductCode2.IMS_RTLS_BOOT, mcu_type.STM32F103VE, 0, 0x7fff, ProductCode2.NONE, 115200, ProgramInterfaceFlags.None);
         AddProduct("", "IMS-RTLS_R", ProductCode2.IMS_RTLS_R, mcu_type.STM32F103VE, 0x8000, 0x3dfff, ProductCode2.IMS_RTLS_BOOT, 115200, ProgramInterfaceFlags.None);

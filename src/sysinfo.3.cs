@@ -453,12 +453,12 @@ using System.Data;
             try
             {
                 // Only the INFO table is written; keys are not part of the export. Write errors
-                // are swallowed, so the caller cannot tell whether the file was produced.
+                // go on to the caller.
                 MHEData.Tables["INFO"].WriteXml(FileName);
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
         public static void get_id_from_sysinfo(byte[] data, int Offset, out byte ver, out byte app_cust_code, out byte app_prod_code)

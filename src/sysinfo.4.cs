@@ -66,7 +66,8 @@ public partial class sysinfo
         BRANELOR_SSA_DUTCH = 0x0041,
         BRANELOR_SSA_RSA_STD = 0x0042,
         BRANELOR_SSA_CAN = 0x0043,
-        BRANELOR_SSA_UK_3TONE_COVERT = 0x009d,
+        // 0x009d is IMS_PPS2_BOOT; this takes the first free code after the SSA run at 0x00c0.
+        BRANELOR_SSA_UK_3TONE_COVERT = 0x00c4,
         BRANELOR_H1 = 0x0044,
         BRANELOR_H1_BL = 0x0045,
         BRANELOR_GDS = 0x0046,

@@ -19,6 +19,7 @@ public class SysinfoTests
         Assert.Equal(0x01, p.HostProd);
         Assert.Equal(1024u * 1024, p.FlashSize);
         Assert.Null(si.get_prod(0xEE, 0xEE));
+        Assert.Equal("IMS-PPS2_BOOT", si.get_prod(ProductCode2.IMS_PPS2_BOOT).Name);
         Assert.Equal("MHEUK", si.get_cust_string(5));
     }
 

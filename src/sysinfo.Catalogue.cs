@@ -45,8 +45,7 @@ public partial class sysinfo
         // BAUD is the serial speed for talking to this image. It is 115200 everywhere except the
         // WEX300-MTR bootloaders, which use 38400.
         MHEData.Tables["INFO"].Columns.Add("BAUD", typeof(UInt32));
-        // MHEID is a UInt16, so the product code stored in it must fit in 0..65535. The cast codes
-        // in the loops below, such as 4421, fit within this range.
+        // MHEID is a UInt16, so the product code stored in it must fit in 0..65535.
         MHEData.Tables["INFO"].Columns.Add("MHEID", typeof(UInt16));
         // INTERFACE holds ProgramInterfaceFlags as a UInt32. Most rows use None; USB, RS485 and
         // TTLUSART are set only on certain primary bootloaders.
@@ -99,9 +98,9 @@ public partial class sysinfo
         AddProduct("", "BRANELOR-H25 Bootloader", ProductCode2.BRANELOR_H25_PRIBOOT, mcu_type.STM32F103CB, 0, 0x4fff, ProductCode2.NONE, 115200, ProgramInterfaceFlags.None);
         AddProduct("", "BRANELOR-H25", ProductCode2.BRANELOR_H25_APP, mcu_type.STM32F103CB, 0x5000, 0x1EFFF, ProductCode2.BRANELOR_H25_PRIBOOT, 115200, ProgramInterfaceFlags.None);
 
-        // This is a second primary for the same application code. Line 72 adds BRANELOR_H25_APP
-        // again with this loader as its host, so the application has one row per compatible
-        // primary.
+        // This is a second primary for the same application code. The next row adds
+        // BRANELOR_H25_APP again with this loader as its host, so the application has one row per
+        // compatible primary.
         AddProduct("", "BRANELOR-H25 Bootloader PCB509", ProductCode2.BRANELOR_H25_PRIBOOT_PCB509, mcu_type.STM32F103CB, 0, 0x4fff, ProductCode2.NONE, 115200, ProgramInterfaceFlags.None);
         AddProduct("", "BRANELOR-H25", ProductCode2.BRANELOR_H25_APP, mcu_type.STM32F103CB, 0x5000, 0x1EFFF, ProductCode2.BRANELOR_H25_PRIBOOT_PCB509, 115200, ProgramInterfaceFlags.None);
     
@@ -142,42 +141,42 @@ public partial class sysinfo
         // The entries are pairs of (long name, product code). Several names repeat with different
         // codes, so the code, not the name, identifies a bootloader.
         foreach (var entry in new[] {
-            ("BRANELOR-NX-8-S100 Primary Bootloader",(ProductCode2)3459),
-            ("BRANELOR-NX-16-S100 Primary Bootloader",(ProductCode2)3454),
-            ("BRANELOR-NX-24-S100 Primary Bootloader",(ProductCode2)3460),
-            ("BRANELOR-NX-32-S100 Primary Bootloader",(ProductCode2)3461),
-            ("BRANELOR-NX-64-S100 Primary Bootloader",(ProductCode2)3462),
-            ("BRANELOR-NX-8-S100 Primary Bootloader", (ProductCode2)3514),
-            ("BRANELOR-NX-16-S100 Primary Bootloader", (ProductCode2)3515),
-            ("BRANELOR-NX-24-S100 Primary Bootloader", (ProductCode2)3516),
-            ("BRANELOR-NX-32-S100 Primary Bootloader", (ProductCode2)3517),
-            ("BRANELOR-NX-64-S100 Primary Bootloader", (ProductCode2)3518),
-            ("BRANELOR-NX-8-S200 Primary Bootloader", (ProductCode2)3494),
-            ("BRANELOR-NX-16-S200 Primary Bootloader", (ProductCode2)3495),
-            ("BRANELOR-NX-24-S200 Primary Bootloader", (ProductCode2)3496),
-            ("BRANELOR-NX-32-S200 Primary Bootloader", (ProductCode2)3497),
-            ("BRANELOR-NX-64-S200 Primary Bootloader", (ProductCode2)3498),
-            ("BRANELOR-NX-64-S200 Primary Bootloader", (ProductCode2)3559),
-            ("BRANELOR-NX-64-S200 Primary Bootloader", (ProductCode2)3560),
-            ("BRANELOR-NX-32-S200 Primary Bootloader", (ProductCode2)4377),
-            ("BRANELOR-NX-24-S200 Primary Bootloader", (ProductCode2)4378),
-            ("BRANELOR-NX-16-S200 Primary Bootloader", (ProductCode2)4379),
-            ("BRANELOR-NX-8-S200 Primary Bootloader", (ProductCode2)4380),
-            ("BRANELOR-NX-32-S100 Primary Bootloader", (ProductCode2)4381),
-            ("BRANELOR-NX-32-S100 Primary Bootloader", (ProductCode2)4406),
-            ("BRANELOR-NX-24-S100 Primary Bootloader", (ProductCode2)4382),
-            ("BRANELOR-NX-16-S100 Primary Bootloader", (ProductCode2)4383),
-            ("BRANELOR-NX-16-S100 Primary Bootloader", (ProductCode2)4407),
-            ("BRANELOR-NX-8-S100 Primary Bootloader", (ProductCode2)4384),
-            ("BRANELOR-NX-32-NS Primary Bootloader", (ProductCode2)4409),
-            ("BRANELOR-NX-32-NS Primary Bootloader", (ProductCode2)4421),
-            ("BRANELOR-NX-16-NS Primary Bootloader", (ProductCode2)4385),
-            ("BRANELOR-NX-8-NS Primary Bootloader", (ProductCode2)4386),
-            ("BRANELOR-NX-8-NS Primary Bootloader", (ProductCode2)3501),
-            ("BRANELOR-NX-16-NS Primary Bootloader", (ProductCode2)3502),
-            ("BRANELOR-NX-24-NS Primary Bootloader", (ProductCode2)3503),
-            ("BRANELOR-NX-32-NS Primary Bootloader", (ProductCode2)3504),
-            ("BRANELOR-NX-64-NS Primary Bootloader", (ProductCode2)3505)})
+            ("BRANELOR-NX-8-S100 Primary Bootloader",ProductCode2.BRANELOR_NX_8_PCB441_477_S1_PRIBOOT),
+            ("BRANELOR-NX-16-S100 Primary Bootloader",ProductCode2.BRANELOR_NX_16_PCB441_477_S1_PRIBOOT),
+            ("BRANELOR-NX-24-S100 Primary Bootloader",ProductCode2.BRANELOR_NX_24_PCB441_477_S1_PRIBOOT),
+            ("BRANELOR-NX-32-S100 Primary Bootloader",ProductCode2.BRANELOR_NX_32_PCB441_477_S1_PRIBOOT),
+            ("BRANELOR-NX-64-S100 Primary Bootloader",ProductCode2.BRANELOR_NX_64_PCB441_477_S1_PRIBOOT),
+            ("BRANELOR-NX-8-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_8_PCB506_S1_PRIBOOT),
+            ("BRANELOR-NX-16-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_16_PCB506_S1_PRIBOOT),
+            ("BRANELOR-NX-24-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_24_PCB506_S1_PRIBOOT),
+            ("BRANELOR-NX-32-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_32_PCB506_S1_PRIBOOT),
+            ("BRANELOR-NX-64-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_64_PCB506_S1_PRIBOOT),
+            ("BRANELOR-NX-8-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_8_PCB506_S2_PRIBOOT),
+            ("BRANELOR-NX-16-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_16_PCB506_S2_PRIBOOT),
+            ("BRANELOR-NX-24-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_24_PCB506_S2_PRIBOOT),
+            ("BRANELOR-NX-32-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_32_PCB506_S2_PRIBOOT),
+            ("BRANELOR-NX-64-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_64_PCB506_S2_PRIBOOT),
+            ("BRANELOR-NX-64-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_64_PCB511_S2_A1_PRIBOOT),
+            ("BRANELOR-NX-64-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_64_PCB511_S2_A0_PRIBOOT),
+            ("BRANELOR-NX-32-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_32_PCB511_S2_PRIBOOT),
+            ("BRANELOR-NX-24-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_24_PCB511_S2_PRIBOOT),
+            ("BRANELOR-NX-16-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_16_PCB511_S2_PRIBOOT),
+            ("BRANELOR-NX-8-S200 Primary Bootloader", ProductCode2.BRANELOR_NX_8_PCB511_S2_PRIBOOT),
+            ("BRANELOR-NX-32-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_32_PCB511_S1_PRIBOOT),
+            ("BRANELOR-NX-32-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_32_PCB511_S1_A1_PRIBOOT),
+            ("BRANELOR-NX-24-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_24_PCB511_S1_PRIBOOT),
+            ("BRANELOR-NX-16-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_16_PCB511_S1_PRIBOOT),
+            ("BRANELOR-NX-16-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_16_PCB511_S1_A1_PRIBOOT),
+            ("BRANELOR-NX-8-S100 Primary Bootloader", ProductCode2.BRANELOR_NX_8_PCB511_S1_PRIBOOT),
+            ("BRANELOR-NX-32-NS Primary Bootloader", ProductCode2.BRANELOR_NX_32_PCB511_S0_PRIBOOT),
+            ("BRANELOR-NX-32-NS Primary Bootloader", ProductCode2.BRANELOR_NX_32_PCB511_S0_A1_PRIBOOT),
+            ("BRANELOR-NX-16-NS Primary Bootloader", ProductCode2.BRANELOR_NX_16_PCB511_S0_PRIBOOT),
+            ("BRANELOR-NX-8-NS Primary Bootloader", ProductCode2.BRANELOR_NX_8_PCB511_S0_PRIBOOT),
+            ("BRANELOR-NX-8-NS Primary Bootloader", ProductCode2.BRANELOR_NX_8_PCB441_477_S0_PRIBOOT),
+            ("BRANELOR-NX-16-NS Primary Bootloader", ProductCode2.BRANELOR_NX_16_PCB441_477_S0_PRIBOOT),
+            ("BRANELOR-NX-24-NS Primary Bootloader", ProductCode2.BRANELOR_NX_24_PCB441_477_S0_PRIBOOT),
+            ("BRANELOR-NX-32-NS Primary Bootloader", ProductCode2.BRANELOR_NX_32_PCB441_477_S0_PRIBOOT),
+            ("BRANELOR-NX-64-NS Primary Bootloader", ProductCode2.BRANELOR_NX_64_PCB441_477_S0_PRIBOOT)})
         {
             // Each NX primary occupies the first 128 KiB (0..0x1FFFF) with no host.
             AddProduct("", entry.Item1, entry.Item2, mcu_type.STM32H723ZE, 0x0000, 0x1FFFF, ProductCode2.NONE, 115200, ProgramInterfaceFlags.None);
@@ -185,18 +184,18 @@ public partial class sysinfo
             // times 12 applications gives 432 application rows, plus 36 bootloader rows, for 468
             // rows from this loop.
             foreach (var app_entry in new[] {
-                ("BRANELOR-NX_APP-S100", (ProductCode2)3453),
-                ("BRANELOR-NX_APP-S200", (ProductCode2)3493),
-                ("BRANELOR-NX_APP-S200", (ProductCode2)3542),
-                ("BRANELOR-NX_APP-NS", (ProductCode2)3500),
-                ("BRANELOR-NX_APP-T00", (ProductCode2)4413),
-                ("BRANELOR-NX_APP-T01", (ProductCode2)4414),
-                ("BRANELOR-NX_APP-T02", (ProductCode2)4415),
-                ("BRANELOR-NX_APP-T03", (ProductCode2)4416),
-                ("BRANELOR-NX_APP-T04", (ProductCode2)4417),
-                ("BRANELOR-NX_APP-T05", (ProductCode2)4418),
-                ("BRANELOR-NX_APP-T06", (ProductCode2)4419),
-                ("BRANELOR-NX_APP-T07", (ProductCode2)4420),
+                ("BRANELOR-NX_APP-S100", ProductCode2.BRANELOR_NX_S1_APP),
+                ("BRANELOR-NX_APP-S200", ProductCode2.BRANELOR_NX_S2_APP),
+                ("BRANELOR-NX_APP-S200", ProductCode2.BRANELOR_NX_64_PCB506_S2_A1_APP),
+                ("BRANELOR-NX_APP-NS", ProductCode2.BRANELOR_NX_S0_APP),
+                ("BRANELOR-NX_APP-T00", ProductCode2.BRANELOR_NX_T00_APP),
+                ("BRANELOR-NX_APP-T01", ProductCode2.BRANELOR_NX_T01_APP),
+                ("BRANELOR-NX_APP-T02", ProductCode2.BRANELOR_NX_T02_APP),
+                ("BRANELOR-NX_APP-T03", ProductCode2.BRANELOR_NX_T03_APP),
+                ("BRANELOR-NX_APP-T04", ProductCode2.BRANELOR_NX_T04_APP),
+                ("BRANELOR-NX_APP-T05", ProductCode2.BRANELOR_NX_T05_APP),
+                ("BRANELOR-NX_APP-T06", ProductCode2.BRANELOR_NX_T06_APP),
+                ("BRANELOR-NX_APP-T07", ProductCode2.BRANELOR_NX_T07_APP),
                 })
             {
                 // Only the host differs between repeats: entry.Item2 ties each application row to

@@ -466,35 +466,35 @@ using System.Data;
             app_cust_code = 0xFF; app_prod_code = 0xFF;
             // Byte 8 past the marker is the record's layout version and decides where every other
             // field sits; unknown versions leave the codes at 0xFF.
-            ver = data[Offset + 8];
+            ver = data[Offset + RecordV3SysVer];
             switch (ver)
             {
                 case 1:
                     {
                         // Version 1 keeps the identity far from the header, at offsets 128 and
                         // 129, unlike later layouts at 9 and 10.
-                        app_cust_code = data[Offset + 128];
-                        app_prod_code = data[Offset + 129];
+                        app_cust_code = data[Offset + aib_gallatro_client_code];
+                        app_prod_code = data[Offset + aib_gallatro_product_code];
                         break;
                     }
                 case 3:
                 case 4:
                     {
-                        app_cust_code = data[Offset + 9];
-                        app_prod_code = data[Offset + 10];
+                        app_cust_code = data[Offset + s3_app_client_code];
+                        app_prod_code = data[Offset + s3_app_product_code];
                         break;
                     }
                 case 5:
-                    app_cust_code = data[Offset + 9];
-                    app_prod_code = data[Offset + 10];
+                    app_cust_code = data[Offset + s5_app_client_code];
+                    app_prod_code = data[Offset + s5_app_product_code];
                     break;
                 case 6:
-                    app_cust_code = data[Offset + 9];
-                    app_prod_code = data[Offset + 10];
+                    app_cust_code = data[Offset + s6_app_client_code];
+                    app_prod_code = data[Offset + s6_app_product_code];
                     break;
                 case 7:
-                    app_cust_code = data[Offset + 9];
-                    app_prod_code = data[Offset + 10];
+                    app_cust_code = data[Offset + s7_app_client_code];
+                    app_prod_code = data[Offset + s7_app_product_code];
                     break;
             }
         }
@@ -503,44 +503,44 @@ using System.Data;
             build_info info = new build_info();
             // The layout version selects the field offsets below; an unlisted version returns a
             // build_info with zero version and empty strings.
-            byte infover = data[Offset + 8];
+            byte infover = data[Offset + RecordV3SysVer];
             info.InfoVer = infover;
             switch (infover)
             {
                 case 1:
-                    info.VerMajor = data[Offset + 130];
-                    info.VerMinor = data[Offset + 131];
-                    info.Time = get_sysinfo_string(Offset + 132, 8, data);
-                    info.Date = get_sysinfo_string(Offset + 140, 11, data);
+                    info.VerMajor = data[Offset + aib_firmware_version_major];
+                    info.VerMinor = data[Offset + aib_firmware_version_minor];
+                    info.Time = get_sysinfo_string(Offset + aib_time, 8, data);
+                    info.Date = get_sysinfo_string(Offset + aib_date, 11, data);
                     break;
                 case 3:
                 case 4:
-                    info.VerMajor = data[Offset + 13];
-                    info.VerMinor = data[Offset + 14];
-                    info.Time = get_sysinfo_string(Offset + 17, 8, data);
-                    info.Date = get_sysinfo_string(Offset + 25, 11, data);
+                    info.VerMajor = data[Offset + s3_ver_major];
+                    info.VerMinor = data[Offset + s3_ver_minor];
+                    info.Time = get_sysinfo_string(Offset + s3_time, 8, data);
+                    info.Date = get_sysinfo_string(Offset + s3_date, 11, data);
                     break;
                 case 5:
-                    info.VerMajor = data[Offset + 13];
-                    info.VerMinor = data[Offset + 14];
-                    info.Time = get_sysinfo_string(Offset + 17, 8, data);
-                    info.Date = get_sysinfo_string(Offset + 25, 11, data);
+                    info.VerMajor = data[Offset + s5_ver_major];
+                    info.VerMinor = data[Offset + s5_ver_minor];
+                    info.Time = get_sysinfo_string(Offset + s5_time, 8, data);
+                    info.Date = get_sysinfo_string(Offset + s5_date, 11, data);
                     // Version 5 keeps its flags at offset 36 and only warns, while versions 6 and
                     // 7 read them at 34 and also store them.
-                    byte compilerFlags1 = data[Offset + 36];
+                    byte compilerFlags1 = data[Offset + s5_flags];
                     if ((compilerFlags1 & 1) == 0) MessageBox.Show("Warning: Compiler Optmization Not Enabled", "Compilation Warning", MessageBoxButton.OK, MessageBoxImage.Warning);
                     if ((compilerFlags1 & 2) > 0) MessageBox.Show("DEBUG WARNING", "Compilation Warning", MessageBoxButton.OK, MessageBoxImage.Error);
                     break;
 
 
                 case 6:
-                    info.VerMajor = data[Offset + 13];
-                    info.VerMinor = data[Offset + 14];
+                    info.VerMajor = data[Offset + s6_ver_major];
+                    info.VerMinor = data[Offset + s6_ver_minor];
                     // From version 6 the time starts two bytes earlier than in versions 3 to 5, at
                     // 15 instead of 17, so the date moves to 23.
-                    info.Time = get_sysinfo_string(Offset + 15, 8, data);
-                    info.Date = get_sysinfo_string(Offset + 23, 11, data);
-                    byte compilerFlags = data[Offset + 34];
+                    info.Time = get_sysinfo_string(Offset + s6_time, 8, data);
+                    info.Date = get_sysinfo_string(Offset + s6_date, 11, data);
+                    byte compilerFlags = data[Offset + s6_flags];
                     info.Optimized = (compilerFlags & 1) > 0;
                     info.Debug = (compilerFlags & 2) > 0;
                     info.NxCan = (compilerFlags & 4) > 0;
@@ -549,16 +549,16 @@ using System.Data;
                     break;
 
                 case 7:
-                    info.VerMajor = data[Offset + 13];
-                    info.VerMinor = data[Offset + 14];
-                    info.Time = get_sysinfo_string(Offset + 15, 8, data);
-                    info.Date = get_sysinfo_string(Offset + 23, 11, data);
+                    info.VerMajor = data[Offset + s7_ver_major];
+                    info.VerMinor = data[Offset + s7_ver_minor];
+                    info.Time = get_sysinfo_string(Offset + s7_time, 8, data);
+                    info.Date = get_sysinfo_string(Offset + s7_date, 11, data);
                     // The four bytes are assembled little-endian, e.g. 00 80 02 08 gives
                     // 0x08028000, and the mask then keeps 0x028000.
-                    info.End = (uint)data[Offset + 39] | ((uint)data[Offset + 40] <<8) 
-                        | ((uint)data[Offset + 41] <<16) | ((uint)data[Offset + 42])<<24;
+                    info.End = (uint)data[Offset + s7_app_end_0] | ((uint)data[Offset + s7_app_end_1] <<8) 
+                        | ((uint)data[Offset + s7_app_end_2] <<16) | ((uint)data[Offset + s7_app_end_3])<<24;
                     info.End &= 0xFFFFFF;
-                    byte compilerFlags2 = data[Offset + 34];
+                    byte compilerFlags2 = data[Offset + s7_flags];
                     info.Optimized = (compilerFlags2 & 1) > 0;
                     info.Debug = (compilerFlags2 & 2) > 0;
                     info.NxCan = (compilerFlags2 & 4) > 0;
@@ -575,15 +575,15 @@ using System.Data;
         public static build_info sec_bi_from_sysinfo(byte[] data, int Offset)
         {
             build_info info = new build_info();
-            byte infover = data[Offset + 8];
+            byte infover = data[Offset + RecordB1SysVer];
             switch (infover)
             {
                 case 1:
-                    info.VerMajor = data[Offset + 11];
-                    info.VerMinor = data[Offset + 12];
-                    info.Time = get_sysinfo_string(Offset + 13, 8, data);
-                    info.Date = get_sysinfo_string(Offset + 21, 11, data);
-                    byte compilerFlags = data[Offset + 32];
+                    info.VerMajor = data[Offset + b1_ver_major];
+                    info.VerMinor = data[Offset + b1_ver_minor];
+                    info.Time = get_sysinfo_string(Offset + b1_time, 8, data);
+                    info.Date = get_sysinfo_string(Offset + b1_date, 11, data);
+                    byte compilerFlags = data[Offset + b1_flags];
                     if ((compilerFlags & 1) == 0) MessageBox.Show("Warning: Compiler Optmization Not Enabled", "Compilation Warning", MessageBoxButton.OK, MessageBoxImage.Warning);
                     if ((compilerFlags & 2) > 0) MessageBox.Show("DEBUG WARNING", "Compilation Warning",MessageBoxButton.OK,MessageBoxImage.Error);
                     break;

@@ -69,7 +69,7 @@ namespace Scroll_Msg_Editor.About
             {
                 var tdir = GetTempDirectory();
                 var file = Path.Combine(tdir, "branelor-matrixeditorV2-install.exe");
-                AsyncCompletedEventHandler l = (object sender,
+                AsyncCompletedEventHandler downloadCompleted = (object sender,
                                                 AsyncCompletedEventArgs asyncCompletedEventArgs) =>
                 {
                     // A failed, cancelled or interrupted download leaves no whole installer to start.
@@ -88,7 +88,7 @@ namespace Scroll_Msg_Editor.About
                     client.Encoding = Encoding.UTF8;
                     client.DownloadFileAsync(new Uri(update_url), file);
                     client.DownloadProgressChanged += Client_DownloadProgressChanged;
-                    client.DownloadFileCompleted += l;
+                    client.DownloadFileCompleted += downloadCompleted;
                     // Wait till operation is completed
                     while (client.IsBusy)
                         await System.Threading.Tasks.Task.Delay(100);
@@ -100,11 +100,7 @@ namespace Scroll_Msg_Editor.About
         private bool? CheckForUpdateAvailable()
         {
             Version local_ver = null;
-            var d = new DirectoryInfo(Path.Combine(
-                new[]
-                {
-                    Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)
-                }));
+            var d = new DirectoryInfo(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
             var vfile =
                 d.GetFiles().FirstOrDefault(x => Path.GetFileName(x.FullName) == "version.txt")?.FullName;
             if (vfile != null)
@@ -134,10 +130,10 @@ namespace Scroll_Msg_Editor.About
 
         public void check_update_now()
         {
-            bool? downloaded = false;
+            bool? updateAvailable = false;
             try
             {
-                downloaded = CheckForUpdateAvailable();
+                updateAvailable = CheckForUpdateAvailable();
             }
             catch (Exception ex)
             {
@@ -145,9 +141,9 @@ namespace Scroll_Msg_Editor.About
                 return;
             }
 
-            if (downloaded == true)
+            if (updateAvailable == true)
                 manual_update_download();
-            else if (downloaded == false)
+            else if (updateAvailable == false)
                 System.Windows.MessageBox.Show("No new updates are available.");
         }
 
@@ -155,17 +151,17 @@ namespace Scroll_Msg_Editor.About
         {
             if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
             {
-                bool? downloaded = false;
+                bool? updateAvailable = false;
                 try
                 {
-                    downloaded = CheckForUpdateAvailable();
+                    updateAvailable = CheckForUpdateAvailable();
                 }
                 catch (Exception ex)
                 {
                     System.Windows.MessageBox.Show("Error Checking Update: " + ex.Message);
                 }
 
-                if (downloaded == true)
+                if (updateAvailable == true)
                     manual_update_download();
             }
         }

@@ -313,7 +313,7 @@ namespace Scroll_Msg_Editor.Main_View
             Lines = new List<String>();
 
             AboutCMD = new Tools.ExecuteCommand(p => AboutCMDHandler(p), p => { return (true); });
-            UpdateCMD = new Tools.ExecuteCommand(p => UploadeCMDHandler(p), p => { return (true); });
+            UpdateCMD = new Tools.ExecuteCommand(p => UpdateCMDHandler(p), p => { return (true); });
             PreferencesCMD = new Tools.ExecuteCommand(p => PreferencesCMDHandler(p), p => { return (true); });
             // Visibility's default is Visible, and the UpdateProgress setter only acts on a change
             // from 0. Without this line the update bar would show at start-up.
@@ -461,14 +461,12 @@ namespace Scroll_Msg_Editor.Main_View
                 {
                     Lines.Clear();
                     Status = "";
-                    // 0x4000 is 16384, the same value WriteFile2 receives for this product.
                     SelectedPort.ReadFile2(0x4000);
                 }
                 else if(SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MEGA_MATRIX_APP)
                 {
                     Lines.Clear();
                     Status = "";
-                    // 0x104000 is 1064960, the same value WriteFile2 receives for this product.
                     SelectedPort.ReadFile2(0x104000);
                 }
                 else if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_APP) ||
@@ -528,17 +526,14 @@ namespace Scroll_Msg_Editor.Main_View
                 {
                     Lines.Clear();
                     Status = "";
-                    // 16384 is 0x4000, the value that reading and erasing use for this product.
-                    SelectedPort.WriteFile2(MessageFile, 16384);
+                    SelectedPort.WriteFile2(MessageFile, 0x4000);
                 }
                 else if (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MEGA_MATRIX_APP)
 
                 {
                     Lines.Clear();
                     Status = "";
-                    // 1064960 is 0x104000, the value that reading and erasing use for this
-                    // product.
-                    SelectedPort.WriteFile2(MessageFile, 1064960);
+                    SelectedPort.WriteFile2(MessageFile, 0x104000);
                 }
                 else if ((SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_APP) ||
                         (SelectedPort.Application.ProductCode.Value == (ushort)ProductCode2.BRANELOR_MATRIX_FIX_APP) ||
@@ -742,7 +737,7 @@ namespace Scroll_Msg_Editor.Main_View
                 {
                     StrBuilder += StrLine + "\n";
                 }
-                Status = StrBuilder.ToString();
+                Status = StrBuilder;
             }
         }
 
@@ -821,7 +816,7 @@ namespace Scroll_Msg_Editor.Main_View
             }
         }
 
-        private void UploadeCMDHandler(object obj)
+        private void UpdateCMDHandler(object obj)
         {
             UpdateSoftware.check_update_now();
         }
